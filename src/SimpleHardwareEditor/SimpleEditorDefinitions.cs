@@ -13,7 +13,8 @@ namespace CodeksServiceManager.SimpleHardwareEditor
         {
             Ready,
             Initializing,
-            UpdatingEdits
+            UpdatingEdits,
+            None
         }
 
         public enum AdminActions

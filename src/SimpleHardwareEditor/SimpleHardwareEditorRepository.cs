@@ -27,7 +27,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
 
             // The reader name is the same as the place name, so both show one passage name.
             Reader reader = HardwareRepository.AddReader(ControllerId, readerType, ReaderPlaceName, readerNumber, null);
-            reader.ConnectedPlace = newReaderPlace.Id;
+            reader.ConnectedPlaceId = newReaderPlace.Id;
             reader.ReaderNumber = readerNumber;
             reader.isTimeAttendance = true;
             newReaderPlace.ConnectedReader = reader.Id;

@@ -1,0 +1,166 @@
+using System.Collections.Generic;
+using System.Linq;
+using Fentevo.Application.Repositories;
+using Fentevo.DomainMapper;
+using FentevoHardware;
+using FentevoHardware.Definitions;
+
+namespace Fentevo.Domain
+{
+    /// <summary>
+    /// A communication line; its parameters and controllers are read from the database when first
+    /// asked for.
+    /// </summary>
+    public class Communication
+    {
+        private List<CommunicationParameter> parameters;
+        private List<Controller> controllers;
+
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public CommType Type { get; set; }
+
+        public List<CommunicationParameter> Parameters => parameters ?? (parameters = FentevoObjectCollection<CommunicationParameter>.Select("Parent", Id));
+
+        public List<Controller> ControllersList => controllers ?? (controllers = FentevoObjectCollection<Controller>.Select("Parent", Id));
+
+        public string GetParameterValue(string keyword)
+        {
+            return Parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+        }
+    }
+
+    public class CommunicationParameter
+    {
+        public int Id { get; set; }
+        public int Parent { get; set; }
+        public string Keyword { get; set; }
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// Without stored parameters a controller has the defaults, with Parent set to its Id; they are
+    /// kept once the controller is in the database.
+    /// </summary>
+    public class Controller
+    {
+        private List<ControllerParameter> parameters;
+        private List<Reader> readers;
+
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public ControllerType Type { get; set; }
+        public int Parent { get; set; }
+
+        public List<ControllerParameter> Parameters
+        {
+            get
+            {
+                if (parameters != null)
+                    return parameters;
+                List<ControllerParameter> list = Id > 0 ? FentevoObjectCollection<ControllerParameter>.Select("Parent", Id) : new List<ControllerParameter>();
+                if (list.Count == 0)
+                    list = HardwareDefaultsRepository.GetDefaultControllerParametersList().Select(p => new ControllerParameter { Parent = Id, Keyword = p.Key, Value = p.Value }).ToList();
+                if (Id > 0)
+                    parameters = list;
+                return list;
+            }
+            set { parameters = value; }
+        }
+
+        public List<Reader> Readers => readers ?? (readers = FentevoObjectCollection<Reader>.Select("Parent", Id));
+
+        public string GetParameterValue(string keyword)
+        {
+            return Parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+        }
+    }
+
+    public class ControllerParameter
+    {
+        public int Id { get; set; }
+        public int Parent { get; set; }
+        public string Keyword { get; set; }
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// Parameters as for Controller.
+    /// </summary>
+    public class Reader
+    {
+        private List<ReaderParameter> parameters;
+
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public ReaderType Type { get; set; }
+        public int Parent { get; set; }
+        public int ReaderNumber { get; set; }
+        public bool isTimeAttendance { get; set; }
+        public int ConnectedPlaceId { get; set; }
+
+        public List<ReaderParameter> Parameters
+        {
+            get
+            {
+                if (parameters != null)
+                    return parameters;
+                List<ReaderParameter> list = Id > 0 ? FentevoObjectCollection<ReaderParameter>.Select("Parent", Id) : new List<ReaderParameter>();
+                if (list.Count == 0)
+                    list = HardwareDefaultsRepository.GetDefaultReaderParametersList().Select(p => new ReaderParameter { Parent = Id, Keyword = p.Key, Value = p.Value }).ToList();
+                if (Id > 0)
+                    parameters = list;
+                return list;
+            }
+            set { parameters = value; }
+        }
+
+        public string GetParameterValue(string keyword)
+        {
+            return Parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+        }
+    }
+
+    public class ReaderParameter
+    {
+        public int Id { get; set; }
+        public int Parent { get; set; }
+        public string Keyword { get; set; }
+        public string Value { get; set; }
+    }
+
+    public class Place
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int Type { get; set; }
+        public int Parent { get; set; }
+        public int ConnectedReader { get; set; }
+    }
+
+    /// <summary>
+    /// An access group.
+    /// </summary>
+    public class AccessesCollection
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// What an access group may do at a place, and when.
+    /// </summary>
+    public class Access
+    {
+        public int Id { get; set; }
+        public int AccessGroup { get; set; }
+        public int PlaceId { get; set; }
+        public int TimetableId { get; set; }
+        public int Action { get; set; }
+    }
+
+    public class Timetable
+    {
+        public int Id { get; set; }
+    }
+}
