@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
+using Fentevo.FentevoLib.Utils;
 using Mono.Data.Sqlite;
 using MySqlConnector;
 using Npgsql;
@@ -44,6 +45,13 @@ namespace Fentevo.DAL
         {
             ConfiguredDbType = dbType;
             ConnectionString = connectionString;
+            if (dbType == SupportedDatabases.SQLite)
+            {
+                // A relative database file lies beside the exe, whatever the current directory.
+                SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder(connectionString);
+                builder.DataSource = JDirectory.GetExecutingAssemblyLocation(builder.DataSource);
+                ConnectionString = builder.ConnectionString;
+            }
         }
 
         public static IDbConnection GetCurrentDbConnection()
