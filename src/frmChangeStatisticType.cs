@@ -52,7 +52,9 @@ namespace CodeksServiceManager
                 }
                 // The locked-editing month, e.g. "2010-01", sets the earliest change date so
                 // locked months are never rewritten.
-                dtpChangeDate.Text = SettingsRepository.GetSetting("taLockEditingMonth", "2010-01").Value;
+                // Parsed as the Windows picker's Text setter does; mono's setter takes only the
+                // picker's own display format.
+                dtpChangeDate.Value = DateTime.Parse(SettingsRepository.GetSetting("taLockEditingMonth", "2010-01").Value, GCl.CurrentCulture);
                 dtpChangeDate.MinDate = dtpChangeDate.Value;
             }
             //the lowest possible date is the first day of the current month

@@ -301,7 +301,8 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                             "Discovered controller: " + ctrlr.Model + " address " + ctrlr.Address,
                             "",
                             CharacterCasing.Normal);
-                        iform.ShowDialog();
+                        // First run asks nothing: its controllers get generated passage names.
+                        if (!isFirstRun) iform.ShowDialog();
                         if (iform.DialogResult == DialogResult.OK)
                         {
                             // If the name dialog is cancelled, the name stays null and the
