@@ -39,8 +39,8 @@ namespace FentevoHardware
         {
             switch (type)
             {
-                case ControllerType.CI500S: return new FentevoDevice { maxReaders = 1, readerType = ReaderType.CI500MAGNETICFIRST };
-                case ControllerType.CI502S: return new FentevoDevice { maxReaders = 2, readerType = ReaderType.CI500MAGNETICFIRST };
+                case ControllerType.CI500S: return new FentevoDevice { maxReaders = 1, readerType = ReaderType.SimpleReader };
+                case ControllerType.CI502S: return new FentevoDevice { maxReaders = 2, readerType = ReaderType.SimpleReader };
                 default: return new FentevoDevice { maxReaders = 2, readerType = ReaderType.WiegandReader_D_37 };
             }
         }

@@ -30,12 +30,12 @@ namespace CodeksServiceManager.Tests
 
         private T Control<T>(string name) => Harness.Get<T>(form, name);
 
-        private System.Collections.Generic.List<string> Click(string button, params Action<Form>[] answers)
+        private System.Collections.Generic.List<string> Click(string button, params Func<Form, bool>[] answers)
         {
             return Harness.WithDialogs(() => Control<Button>(button).PerformClick(), answers);
         }
 
-        private System.Collections.Generic.List<string> Check(string box, bool value, params Action<Form>[] answers)
+        private System.Collections.Generic.List<string> Check(string box, bool value, params Func<Form, bool>[] answers)
         {
             return Harness.WithDialogs(() => Control<CheckBox>(box).Checked = value, answers);
         }

@@ -137,26 +137,29 @@ namespace CodeksServiceManager.Tests
 
         /// <summary>
         /// Runs the action; each modal dialog that opens meanwhile goes to the next answer, which
-        /// closes it. Returns the text of every message box, in order.
+        /// closes it, or returns false to be asked again on the next tick. Dialogs left over are
+        /// cancelled. Returns the text of every message box, in order.
         /// </summary>
-        public static List<string> WithDialogs(Action action, params Action<Form>[] answers)
+        public static List<string> WithDialogs(Action action, params Func<Form, bool>[] answers)
         {
             List<string> messages = new List<string>();
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(answers);
             HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answered.Contains(f)).ToList())
                 {
+                    if (queue.Count > 0 && !queue.Peek()(form))
+                        continue;
+                    if (queue.Count > 0)
+                        queue.Dequeue();
+                    else
+                        form.DialogResult = DialogResult.Cancel;
                     answered.Add(form);
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                         messages.Add((string)text.GetValue(form));
-                    if (queue.Count > 0)
-                        queue.Dequeue()(form);
-                    else
-                        form.DialogResult = DialogResult.Cancel;
                 }
             };
             timer.Start();
@@ -172,33 +175,50 @@ namespace CodeksServiceManager.Tests
             return messages;
         }
 
-        public static Action<Form> Answer(DialogResult result)
+        public static Func<Form, bool> Answer(DialogResult result)
         {
-            return form => form.DialogResult = result;
+            return form => { form.DialogResult = result; return true; };
         }
 
         /// <summary>
         /// Types the text into an input box and presses OK.
         /// </summary>
-        public static Action<Form> Type(string text)
+        public static Func<Form, bool> Type(string text)
         {
             return form =>
             {
                 form.Controls.OfType<TextBox>().First().Text = text;
                 form.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// Presses the form's button once it is enabled.
+        /// </summary>
+        public static Func<Form, bool> Press(string button)
+        {
+            return form =>
+            {
+                Button pressed = Get<Button>(form, button);
+                if (!pressed.Enabled)
+                    return false;
+                pressed.PerformClick();
+                return true;
             };
         }
 
         /// <summary>
         /// Picks the file in an open or save file dialog.
         /// </summary>
-        public static Action<Form> PickFile(string path)
+        public static Func<Form, bool> PickFile(string path)
         {
             return form =>
             {
                 object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
+                return true;
             };
         }
     }

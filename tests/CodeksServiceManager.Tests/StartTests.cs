@@ -25,7 +25,7 @@ namespace CodeksServiceManager.Tests
                 for (int i = 0; i < tools.Length; i++)
                 {
                     Form opened = null;
-                    Harness.WithDialogs(() => ((Button)main.Controls["btn" + i]).PerformClick(), f => { opened = f; f.Close(); });
+                    Harness.WithDialogs(() => ((Button)main.Controls["btn" + i]).PerformClick(), f => { opened = f; f.Close(); return true; });
                     Assert.IsType(tools[i], opened);
                 }
             }
