@@ -8,6 +8,36 @@ using FentevoHardware.Definitions;
 namespace Fentevo.Domain
 {
     /// <summary>
+    /// A keyword and its value, stored for the line, controller or reader whose Id is Parent.
+    /// </summary>
+    public abstract class HardwareParameter
+    {
+        public int Id { get; set; }
+        public int Parent { get; set; }
+        public string Keyword { get; set; }
+        public string Value { get; set; }
+
+        /// <summary>
+        /// The parameters stored for the parent, else the defaults given.
+        /// </summary>
+        internal static List<T> Load<T>(int parent, Dictionary<string, string> defaults) where T : HardwareParameter, new()
+        {
+            List<T> list = parent > 0 ? FentevoObjectCollection<T>.Select("Parent", parent) : new List<T>();
+            if (list.Count == 0 && defaults != null)
+                list = defaults.Select(p => new T { Parent = parent, Keyword = p.Key, Value = p.Value }).ToList();
+            return list;
+        }
+
+        /// <summary>
+        /// The keyword's value, "" when it is missing.
+        /// </summary>
+        internal static string GetValue<T>(List<T> parameters, string keyword) where T : HardwareParameter
+        {
+            return parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+        }
+    }
+
+    /// <summary>
     /// A communication line; its parameters and controllers are read from the database when first
     /// asked for.
     /// </summary>
@@ -20,22 +50,18 @@ namespace Fentevo.Domain
         public string Name { get; set; }
         public CommType Type { get; set; }
 
-        public List<CommunicationParameter> Parameters => parameters ?? (parameters = FentevoObjectCollection<CommunicationParameter>.Select("Parent", Id));
+        public List<CommunicationParameter> Parameters => parameters ?? (parameters = HardwareParameter.Load<CommunicationParameter>(Id, null));
 
         public List<Controller> ControllersList => controllers ?? (controllers = FentevoObjectCollection<Controller>.Select("Parent", Id));
 
         public string GetParameterValue(string keyword)
         {
-            return Parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+            return HardwareParameter.GetValue(Parameters, keyword);
         }
     }
 
-    public class CommunicationParameter
+    public class CommunicationParameter : HardwareParameter
     {
-        public int Id { get; set; }
-        public int Parent { get; set; }
-        public string Keyword { get; set; }
-        public string Value { get; set; }
     }
 
     /// <summary>
@@ -58,9 +84,7 @@ namespace Fentevo.Domain
             {
                 if (parameters != null)
                     return parameters;
-                List<ControllerParameter> list = Id > 0 ? FentevoObjectCollection<ControllerParameter>.Select("Parent", Id) : new List<ControllerParameter>();
-                if (list.Count == 0)
-                    list = HardwareDefaultsRepository.GetDefaultControllerParametersList().Select(p => new ControllerParameter { Parent = Id, Keyword = p.Key, Value = p.Value }).ToList();
+                List<ControllerParameter> list = HardwareParameter.Load<ControllerParameter>(Id, HardwareDefaultsRepository.GetDefaultControllerParametersList());
                 if (Id > 0)
                     parameters = list;
                 return list;
@@ -72,16 +96,12 @@ namespace Fentevo.Domain
 
         public string GetParameterValue(string keyword)
         {
-            return Parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+            return HardwareParameter.GetValue(Parameters, keyword);
         }
     }
 
-    public class ControllerParameter
+    public class ControllerParameter : HardwareParameter
     {
-        public int Id { get; set; }
-        public int Parent { get; set; }
-        public string Keyword { get; set; }
-        public string Value { get; set; }
     }
 
     /// <summary>
@@ -105,9 +125,7 @@ namespace Fentevo.Domain
             {
                 if (parameters != null)
                     return parameters;
-                List<ReaderParameter> list = Id > 0 ? FentevoObjectCollection<ReaderParameter>.Select("Parent", Id) : new List<ReaderParameter>();
-                if (list.Count == 0)
-                    list = HardwareDefaultsRepository.GetDefaultReaderParametersList().Select(p => new ReaderParameter { Parent = Id, Keyword = p.Key, Value = p.Value }).ToList();
+                List<ReaderParameter> list = HardwareParameter.Load<ReaderParameter>(Id, HardwareDefaultsRepository.GetDefaultReaderParametersList());
                 if (Id > 0)
                     parameters = list;
                 return list;
@@ -117,16 +135,12 @@ namespace Fentevo.Domain
 
         public string GetParameterValue(string keyword)
         {
-            return Parameters.FirstOrDefault(p => p.Keyword == keyword)?.Value ?? string.Empty;
+            return HardwareParameter.GetValue(Parameters, keyword);
         }
     }
 
-    public class ReaderParameter
+    public class ReaderParameter : HardwareParameter
     {
-        public int Id { get; set; }
-        public int Parent { get; set; }
-        public string Keyword { get; set; }
-        public string Value { get; set; }
     }
 
     public class Place
