@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CodeksServiceManager.SimpleHardwareEditor;
@@ -19,7 +18,6 @@ namespace CodeksServiceManager
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             if (args.Contains("/firstrun", StringComparer.OrdinalIgnoreCase))
             {
                 SimpleHardwareEditorForm editor = new SimpleHardwareEditorForm(true, fCodeksServiceManager.GetDefaultLanguage());
