@@ -18,13 +18,18 @@ namespace Fentevo.Domain
         public string Value { get; set; }
 
         /// <summary>
-        /// The parameters stored for the parent, else the defaults given.
+        /// The cached list, else the parameters stored for the parent, else the defaults given;
+        /// kept in the cache once the parent is in the database.
         /// </summary>
-        internal static List<T> Load<T>(int parent, Dictionary<string, string> defaults) where T : HardwareParameter, new()
+        internal static List<T> Load<T>(ref List<T> cache, int parent, Dictionary<string, string> defaults) where T : HardwareParameter, new()
         {
+            if (cache != null)
+                return cache;
             List<T> list = parent > 0 ? FentevoObjectCollection<T>.Select("Parent", parent) : new List<T>();
             if (list.Count == 0 && defaults != null)
                 list = defaults.Select(p => new T { Parent = parent, Keyword = p.Key, Value = p.Value }).ToList();
+            if (parent > 0)
+                cache = list;
             return list;
         }
 
@@ -50,7 +55,7 @@ namespace Fentevo.Domain
         public string Name { get; set; }
         public CommType Type { get; set; }
 
-        public List<CommunicationParameter> Parameters => parameters ?? (parameters = HardwareParameter.Load<CommunicationParameter>(Id, null));
+        public List<CommunicationParameter> Parameters => HardwareParameter.Load(ref parameters, Id, null);
 
         public List<Controller> ControllersList => controllers ?? (controllers = FentevoObjectCollection<Controller>.Select("Parent", Id));
 
@@ -80,15 +85,7 @@ namespace Fentevo.Domain
 
         public List<ControllerParameter> Parameters
         {
-            get
-            {
-                if (parameters != null)
-                    return parameters;
-                List<ControllerParameter> list = HardwareParameter.Load<ControllerParameter>(Id, HardwareDefaultsRepository.GetDefaultControllerParametersList());
-                if (Id > 0)
-                    parameters = list;
-                return list;
-            }
+            get { return HardwareParameter.Load(ref parameters, Id, HardwareDefaultsRepository.GetDefaultControllerParametersList()); }
             set { parameters = value; }
         }
 
@@ -121,15 +118,7 @@ namespace Fentevo.Domain
 
         public List<ReaderParameter> Parameters
         {
-            get
-            {
-                if (parameters != null)
-                    return parameters;
-                List<ReaderParameter> list = HardwareParameter.Load<ReaderParameter>(Id, HardwareDefaultsRepository.GetDefaultReaderParametersList());
-                if (Id > 0)
-                    parameters = list;
-                return list;
-            }
+            get { return HardwareParameter.Load(ref parameters, Id, HardwareDefaultsRepository.GetDefaultReaderParametersList()); }
             set { parameters = value; }
         }
 
