@@ -48,6 +48,7 @@ namespace CodeksServiceManager
                 // Items without a private key stay selectable, and only the prefix on the name
                 // warns that binding them over HTTPS is likely to fail.
                 ListViewItem lvi = new ListViewItem((certificate.HasPrivateKey ? "" : "Private key missing - ") + certificate.GetNameInfo(X509NameType.SimpleName, false));
+                lvi.Name = certificate.GetNameInfo(X509NameType.SimpleName, false);
                 lvi.SubItems.Add(certificate.GetNameInfo(X509NameType.SimpleName, true));
                 // Keeps only the first 12 characters of the locale-formatted expiry string, so the
                 // time part is cut off and the date part can be clipped depending on culture.
@@ -169,7 +170,7 @@ namespace CodeksServiceManager
 
             // Set localhost to SelectedCertificate in the case of HTTPS to avoid "Cannot determine address namespace"
             if ("https" == protocol)
-                serviceHostPostfix = serviceHostPostfix.Replace("localhost", lvCertificateList.SelectedItems[0].Text);
+                serviceHostPostfix = serviceHostPostfix.Replace("localhost", lvCertificateList.SelectedItems[0].Name);
             else // Set back in case of HTTP
                 serviceHostPostfix = serviceHostPostfix.Substring(0, 3) + "localhost" + serviceHostPostfix.Substring(serviceHostPostfix.LastIndexOf(':'), serviceHostPostfix.Length - serviceHostPostfix.LastIndexOf(':'));
 
@@ -185,7 +186,7 @@ namespace CodeksServiceManager
 
             // Set localhost to SelectedCertificate in the case of HTTPS to avoid "Cannot determine address namespace"
             if ("https" == protocol)
-                serviceHostPostfix = serviceHostPostfix.Replace("localhost", lvCertificateList.SelectedItems[0].Text);
+                serviceHostPostfix = serviceHostPostfix.Replace("localhost", lvCertificateList.SelectedItems[0].Name);
             else // Set back in case of HTTP
                 serviceHostPostfix = serviceHostPostfix.Substring(0, 3) + "localhost" + serviceHostPostfix.Substring(serviceHostPostfix.LastIndexOf(':'), serviceHostPostfix.Length - serviceHostPostfix.LastIndexOf(':'));
 

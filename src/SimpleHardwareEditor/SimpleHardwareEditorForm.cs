@@ -372,6 +372,8 @@ namespace CodeksServiceManager.SimpleHardwareEditor
             ddlReaderType.Items.Add(ReaderType.WiegandReader_D_37);
             ddlReaderType.Items.Add(ReaderType.SimpleReader);
             ddlReaderType.Items.Add(ReaderType.FingerPrintReader_Direct);
+            ddlReaderType.Items.Add(ReaderType.TIMEATTENDANCEBUTTON);
+            ddlReaderType.Items.Add(ReaderType.CI500MAGNETICFIRST);
         }
 
         #endregion

@@ -111,5 +111,22 @@ namespace CodeksServiceManager.Tests
             Assert.Equal(new[] { "http://localhost:8090/CodeksService", "http://localhost:8091/api", null }, Addresses());
             Assert.Single(File.ReadAllLines(bindings));
         }
+
+        [Fact]
+        public void HttpsWithAKeylessCertificateWritesItsOwnNameAndTheWindowsStillOpen()
+        {
+            Assert.Equal(new[] { "SSL Certificate successfully added" }, Save("HTTPS", "Private key missing - " + name + "-b"));
+            Assert.Equal(new[] { "https://" + name + "-b:8090/CodeksService", "https://" + name + "-b:8091/api", "Transport" }, Addresses());
+            using (fCodeksServiceManager main = new fCodeksServiceManager())
+            {
+                main.Show();
+                foreach (string button in new[] { "btn0", "btn1" })
+                {
+                    Form opened = null;
+                    Harness.WithDialogs(() => ((Button)main.Controls[button]).PerformClick(), f => { opened = f; f.Close(); return true; });
+                    Assert.IsType<frmCertificates>(opened);
+                }
+            }
+        }
     }
 }

@@ -194,6 +194,19 @@ namespace CodeksServiceManager.Tests
         }
 
         [Fact]
+        public void AReaderThatTheEditorAddedIsRenamedAndKeepsItsType()
+        {
+            Harness.UseDatabase();
+            Open();
+            Click("btnFindControlelrs", Harness.Press("btnAddAll"), Harness.Type("Front door"), Harness.Type(""));
+            Select(1, 0);
+            Control<TextBox>("txtReaderPlace").Text = "Back door";
+            Click("btnHwSave");
+            Assert.Equal(new[] { "Back door" }, Harness.Query("SELECT p.Name FROM Readers r JOIN Places p ON p.Id = r.ConnectedPlaceId WHERE r.Name = 'Back door'"));
+            Assert.Equal(new[] { ((int)ReaderType.TIMEATTENDANCEBUTTON).ToString() }, Harness.Query("SELECT Type FROM Readers WHERE Name = 'Back door'"));
+        }
+
+        [Fact]
         public void ChangeAddressSendsTheNewAddressToTheDeviceAndSavesIt()
         {
             Harness.UseDatabase();
