@@ -72,7 +72,7 @@ namespace CodeksServiceManager
         private void bSave_Click(object sender, EventArgs e)
         {
             // The dialog closes with OK even when the method returns early because no certificate
-            // was selected.
+            // was selected or the binding failed.
             SaveCertificateCodeksService();
             
             DialogResult = DialogResult.OK;
@@ -89,7 +89,7 @@ namespace CodeksServiceManager
         {
             // Throws when no protocol is selected, for example when the config scheme matched
             // neither entry on load.
-            string protocol = comboBoxProtocol.SelectedItem.ToString().ToLower();
+            string protocol = certificateUsage == CertificateUsage.EVem ? "https" : comboBoxProtocol.SelectedItem.ToString().ToLower();
 
             XmlNode endpointConfigNode = CodeksConfigManager.GetEndpointConfigNode();
             XmlDocument document = endpointConfigNode.OwnerDocument;
@@ -146,6 +146,8 @@ namespace CodeksServiceManager
                             MessageBox.Show("Certificat already binded to port!");
                         else
                             MessageBox.Show(bindResult, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // Without a bound certificate the config stays as it was.
+                        return;
                     }
 
                     //endpoint security mode
@@ -163,14 +165,17 @@ namespace CodeksServiceManager
                     }
             }
 
+            // EVem only binds its certificate to its port; the service's config stays as it is.
+            if (certificateUsage == CertificateUsage.EVem) return;
+
             XmlNamedNodeMap xnn = endpointConfigNode.Attributes;
             XmlAttribute address = (XmlAttribute)xnn.GetNamedItem("address");
 
             string serviceHostPostfix = address.Value.Substring(address.Value.IndexOf(":"), address.Value.Length - address.Value.IndexOf(":"));
 
-            // Set localhost to SelectedCertificate in the case of HTTPS to avoid "Cannot determine address namespace"
+            // Set the host to the selected certificate's name in the case of HTTPS to avoid "Cannot determine address namespace"
             if ("https" == protocol)
-                serviceHostPostfix = serviceHostPostfix.Replace("localhost", lvCertificateList.SelectedItems[0].Name);
+                serviceHostPostfix = serviceHostPostfix.Substring(0, 3) + lvCertificateList.SelectedItems[0].Name + serviceHostPostfix.Substring(serviceHostPostfix.LastIndexOf(':'));
             else // Set back in case of HTTP
                 serviceHostPostfix = serviceHostPostfix.Substring(0, 3) + "localhost" + serviceHostPostfix.Substring(serviceHostPostfix.LastIndexOf(':'), serviceHostPostfix.Length - serviceHostPostfix.LastIndexOf(':'));
 
@@ -184,9 +189,9 @@ namespace CodeksServiceManager
 
             serviceHostPostfix = address.Value.Substring(address.Value.IndexOf(":"), address.Value.Length - address.Value.IndexOf(":"));
 
-            // Set localhost to SelectedCertificate in the case of HTTPS to avoid "Cannot determine address namespace"
+            // Set the host to the selected certificate's name in the case of HTTPS to avoid "Cannot determine address namespace"
             if ("https" == protocol)
-                serviceHostPostfix = serviceHostPostfix.Replace("localhost", lvCertificateList.SelectedItems[0].Name);
+                serviceHostPostfix = serviceHostPostfix.Substring(0, 3) + lvCertificateList.SelectedItems[0].Name + serviceHostPostfix.Substring(serviceHostPostfix.LastIndexOf(':'));
             else // Set back in case of HTTP
                 serviceHostPostfix = serviceHostPostfix.Substring(0, 3) + "localhost" + serviceHostPostfix.Substring(serviceHostPostfix.LastIndexOf(':'), serviceHostPostfix.Length - serviceHostPostfix.LastIndexOf(':'));
 

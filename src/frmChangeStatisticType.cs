@@ -137,6 +137,8 @@ namespace CodeksServiceManager
                                 // WorkObligation for the same user and day in Fixed or
                                 // FixedAttendance mode, or the statistic's FixedHours in the
                                 // without-break modes, and StatId moves to the new statistic.
+                                // Like the joins of the other branches, records that have no
+                                // master record for their user and day are skipped.
                                 command.CommandText =
                                     "UPDATE Worktimes" +
                                     "\nSET StatId = " + DBManager.DbParamChar + "statId," +
@@ -162,13 +164,13 @@ namespace CodeksServiceManager
                                     "\n    WHERE s.Id = StatId" +
                                     "\n)" +
                                     "\nWHERE StatId IN (" + checkedIds + ")" +
-                                    "\nAND startDay >= " + DBManager.DbParamChar + "startDay";
+                                    "\nAND startDay >= " + DBManager.DbParamChar + "startDay" +
+                                    "\nAND EXISTS (SELECT 1 FROM Worktimes m WHERE m.UserId = Worktimes.UserId AND m.startDay = Worktimes.startDay AND m.master = 1)";
                                 break;
 
                             case SupportedDatabases.MSSQL:
                                 // The inner join on the master record skips records that have no
-                                // master row for that day, whereas the correlated subquery form
-                                // sets HandTime to NULL for them.
+                                // master row for that day.
                                 command.CommandText =
                                     "UPDATE w" +
                                     "\nSET w.StatId = " + DBManager.DbParamChar + "statId," +

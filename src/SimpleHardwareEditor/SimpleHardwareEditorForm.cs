@@ -331,6 +331,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                                 {
                                     trans.Rollback();
                                     log.Error("Failed to add controller " + ctrlr.Model + " or readers to Codeks", exc);
+                                    if (!isFirstRun) MessageBox.Show("Failed to add controller " + ctrlr.Model + " with address " + ctrlr.Address + ": " + exc.Message, "Can't add a controller", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
                             }
                         }
@@ -508,7 +509,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                             // A missing port falls back to 100, which is the same as the spinner's
                             // designer default.
                             if (port == string.Empty) port = "100";
-                            nudTCPPort.Value = Convert.ToInt16(port);
+                            nudTCPPort.Value = Convert.ToInt32(port);
                             break;
                         }
                     case CommType.ComPort:
@@ -798,6 +799,8 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                                 {
                                     trans.Rollback();
                                     log.Error("Failed to save reader data", exc);
+                                    UpdateStatusText("Failed to save reader data");
+                                    return;
                                 }
                             }
                         }
@@ -1062,6 +1065,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                 treeHardware.SelectedNode = newNode;
                 txtReaderPlace.Text = rdr.Name;
                 ddlReaderType.SelectedItem = rdr.Type;
+                IsRdrDataChanged = true;
                 ActiveControl = txtReaderPlace;
             }
             else
@@ -1071,8 +1075,8 @@ namespace CodeksServiceManager.SimpleHardwareEditor
         }
 
         /// <summary>
-        /// The reader and its place are deleted in one transaction. The tree node is removed even
-        /// if the transaction was rolled back.
+        /// The reader and its place are deleted in one transaction. If it is rolled back, the tree
+        /// node stays and the status tells of the failure.
         /// </summary>
         private void btnRemoveReader_Click(object sender, EventArgs e)
         {
@@ -1102,6 +1106,8 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                             {
                                 trans.Rollback();
                                 log.Error("Failed to delete reader", exc);
+                                UpdateStatusText("Failed to delete reader");
+                                return;
                             }
                         }
                     }

@@ -70,9 +70,9 @@ namespace CodeksServiceManager.Tests
         /// <summary>
         /// Opens the service's window, picks the certificate (or none) and protocol, saves.
         /// </summary>
-        private static System.Collections.Generic.List<string> Save(string protocol, string certificate)
+        private static System.Collections.Generic.List<string> Save(string protocol, string certificate, CertificateUsage usage = CertificateUsage.CodeksService, int port = 8090)
         {
-            using (frmCertificates form = new frmCertificates(CertificateUsage.CodeksService) { Port = 8090 })
+            using (frmCertificates form = new frmCertificates(usage) { Port = port })
             {
                 form.Show();
                 ListView list = Harness.Get<ListView>(form, "lvCertificateList");
@@ -96,6 +96,11 @@ namespace CodeksServiceManager.Tests
                 Assert.Contains("Private key missing - " + name + "-b", listed);
             }
 
+            Environment.SetEnvironmentVariable("NETSH_SSLCERT_FILE", Path.Combine(bindings, "missing"));
+            Assert.Equal(new[] { "\nSSL Certificate add failed, Error: 5\nAccess is denied.\n\n" }, Save("HTTPS", name + "-a"));
+            Assert.Equal(new[] { "http://localhost:8090/CodeksService", "http://localhost:8091/api", null }, Addresses());
+            Environment.SetEnvironmentVariable("NETSH_SSLCERT_FILE", bindings);
+
             Assert.Equal(new[] { "SSL Certificate successfully added" }, Save("HTTPS", name + "-a"));
             Assert.Equal(new[] { "https://" + name + "-a:8090/CodeksService", "https://" + name + "-a:8091/api", "Transport" }, Addresses());
             Assert.StartsWith("0.0.0.0:8090 " + withKey.Thumbprint + " {", File.ReadAllText(bindings));
@@ -104,12 +109,21 @@ namespace CodeksServiceManager.Tests
             Assert.StartsWith("0.0.0.0:8090 " + withoutKey.Thumbprint + " {", File.ReadAllText(bindings));
 
             string[] bound = Addresses();
+            Assert.Equal(new[] { "https://" + name + "-b:8090/CodeksService", "https://" + name + "-b:8091/api", "Transport" }, bound);
             Assert.Equal(new[] { "HTTPS is not possible without a certificate!" }, Save("HTTPS", null));
             Assert.Equal(bound, Addresses());
 
             Assert.Empty(Save("HTTP", null));
             Assert.Equal(new[] { "http://localhost:8090/CodeksService", "http://localhost:8091/api", null }, Addresses());
             Assert.Single(File.ReadAllLines(bindings));
+        }
+
+        [Fact]
+        public void EVemBindsTheChosenCertificateToItsPortAndLeavesTheServiceConfig()
+        {
+            Assert.Equal(new[] { "SSL Certificate successfully added" }, Save("HTTP", name + "-a", CertificateUsage.EVem, 8091));
+            Assert.Equal("0.0.0.0:8091 " + withKey.Thumbprint, string.Join(" ", File.ReadAllText(bindings).Split(' ').Take(2)));
+            Assert.Equal(new[] { "http://localhost:8090/CodeksService", "http://localhost:8091/api", null }, Addresses());
         }
 
         [Fact]

@@ -101,6 +101,13 @@ namespace CodeksServiceManager.Tests
 
             Open();
             Assert.Equal("Gate (GateReader 1, GateReader 2, Side door)", Tree());
+
+            Select(0);
+            Click("btnAddReader");
+            Harness.Execute("DROP TABLE Places");
+            Click("btnHwSave");
+            Assert.Equal("Failed to save reader data", Control<ToolStripStatusLabel>("tssStatusLine").Text);
+            Assert.Equal(new[] { "0" }, Harness.Query("SELECT COUNT(*) FROM ReaderParameters WHERE Parent = -1"));
         }
 
         [Fact]

@@ -49,6 +49,7 @@ namespace CodeksServiceManager.Tests
             AddWorktime(work.Id, MonthStart, 1);
             AddWorktime(sick.Id, MonthStart, 1);
             AddWorktime(work.Id, MonthStart.AddDays(-1), 1);
+            AddWorktime(work.Id, MonthStart.AddDays(1), 2);
 
             using (frmChangeStatisticType form = OpenForm())
             {
@@ -71,7 +72,7 @@ namespace CodeksServiceManager.Tests
             Assert.Equal(created.Id, old.AddToStatId);
             Assert.False(old.Export);
             Assert.Equal(new[] { "7.5", "6" }, Harness.Query("SELECT HandTime FROM Worktimes WHERE StatId = @p0 ORDER BY Id", created.Id));
-            Assert.Equal(new[] { "1" }, Harness.Query("SELECT HandTime FROM Worktimes WHERE StatId = @p0", work.Id));
+            Assert.Equal(new[] { "1", "2" }, Harness.Query("SELECT HandTime FROM Worktimes WHERE StatId = @p0 ORDER BY Id", work.Id));
         }
 
         [Fact]
