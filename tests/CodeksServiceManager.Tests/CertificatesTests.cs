@@ -52,12 +52,22 @@ namespace CodeksServiceManager.Tests
             Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 30 -subj /CN=" + commonName + " -keyout " + path + ".key -out " + path + ".pem");
             Run("openssl", "x509 -in " + path + ".pem -outform der -out " + path + ".cer");
             Run("certmgr", "-add -c -m My " + path + ".cer");
+            X509Certificate2 certificate = new X509Certificate2(path + ".cer");
             if (privateKey)
             {
                 Run("openssl", "pkcs12 -export -legacy -in " + path + ".pem -inkey " + path + ".key -out " + path + ".pfx -passout pass:pw");
                 Run("certmgr", "-importKey -c -m -p pw My " + path + ".pfx");
+                // Mono cannot load a stored key one of whose numbers is a byte short; such a key is made again.
+                X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+                store.Open(OpenFlags.ReadWrite);
+                bool loaded = store.Certificates.Find(X509FindType.FindByThumbprint, certificate.Thumbprint, false)[0].HasPrivateKey;
+                if (!loaded)
+                    store.Remove(certificate);
+                store.Close();
+                if (!loaded)
+                    return MakeCertificate(commonName, true);
             }
-            return new X509Certificate2(path + ".cer");
+            return certificate;
         }
 
         private static string[] Addresses()
