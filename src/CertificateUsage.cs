@@ -1,10 +1,3 @@
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
-using System.Windows.Forms;
-using System.Management;
-using Fentevo.CustomCryptoKeys;
-using Fentevo.FentevoLib.Logger;
-
 namespace CodeksServiceManager
 {
     /// <summary>

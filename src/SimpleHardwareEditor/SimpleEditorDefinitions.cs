@@ -1,5 +1,3 @@
-using FentevoHardware.Manager;
-
 namespace CodeksServiceManager.SimpleHardwareEditor
 {
     /// <summary>
