@@ -114,17 +114,17 @@ namespace CodeksServiceManager
                     }
 
                     bool unbinded = false;
-                    string unbindResult;
+                    string showResult;
 
-                    List<string> bindedCertificateHashes = GetBindedCertificateHashes(Port, out unbindResult);
+                    List<string> bindedCertificateHashes = GetBindedCertificateHashes(Port, out showResult);
 
                     // An existing binding on the port is deleted first, because netsh will not add
                     // a second certificate for the same ipport.
                     if (bindedCertificateHashes.Count > 0)
                     {
-                        string strGuid;
+                        string unbindResult;
                         //unbind it from port
-                        unbinded = UnbindFromPort(Port, out strGuid);
+                        unbinded = UnbindFromPort(Port, out unbindResult);
                     }
 
                     thumbprint = lvCertificateList.SelectedItems[0].SubItems[3].Text;

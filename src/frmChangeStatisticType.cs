@@ -13,7 +13,7 @@ using Fentevo.FentevoLib.Utils;
 
 using log4net;
 
-using GCl = System.Globalization.CultureInfo;
+using System.Globalization;
 
 namespace CodeksServiceManager
 {
@@ -54,7 +54,7 @@ namespace CodeksServiceManager
                 // locked months are never rewritten.
                 // Parsed as the Windows picker's Text setter does; mono's setter takes only the
                 // picker's own display format.
-                dtpChangeDate.Value = DateTime.Parse(SettingsRepository.GetSetting("taLockEditingMonth", "2010-01").Value, GCl.CurrentCulture);
+                dtpChangeDate.Value = DateTime.Parse(SettingsRepository.GetSetting("taLockEditingMonth", "2010-01").Value, CultureInfo.CurrentCulture);
                 dtpChangeDate.MinDate = dtpChangeDate.Value;
             }
             //the lowest possible date is the first day of the current month
@@ -66,7 +66,7 @@ namespace CodeksServiceManager
                 dtpChangeDate.Value = currentMonthStart;
             }
 
-            btnChange_ItemCheck(0);
+            UpdateChangeButton(0);
         }
 
         private void clbStatistics_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -74,10 +74,10 @@ namespace CodeksServiceManager
             // ItemCheck fires before CheckedItems updates, so the pending change is passed in as
             // +1 or -1.
             int count = e.NewValue == CheckState.Checked ? 1 : -1;
-            btnChange_ItemCheck(count);
+            UpdateChangeButton(count);
         }
 
-        private void btnChange_ItemCheck(int count)
+        private void UpdateChangeButton(int count)
         {
             // Requires both a highlighted item, which becomes the template for the new statistic,
             // and at least one checked item after the pending check.
@@ -86,7 +86,7 @@ namespace CodeksServiceManager
 
         private void btnChange_Click(object sender, EventArgs e)
         {
-            Log.Info("Selected statistic type of " + (Statistic)clbStatistics.SelectedItem + ".");
+            Log.Info("Selected statistic type of " + clbStatistics.SelectedItem + ".");
             List<Statistic> checkedItems = new List<Statistic>();
             foreach (Statistic st in clbStatistics.CheckedItems)
             {

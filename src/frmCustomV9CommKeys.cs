@@ -438,15 +438,15 @@ namespace CodeksServiceManager
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 //Load the key
-                FentevoCryptoKey crytoKey = new FentevoCryptoKey();
-                if (KeysHandling.LoadKey(dialog.FileName, keyType, out crytoKey))
+                FentevoCryptoKey cryptoKey;
+                if (KeysHandling.LoadKey(dialog.FileName, keyType, out cryptoKey))
                 {
                     //Store new key to the key file
-                    if (crytoKey != null)
+                    if (cryptoKey != null)
                     {
-                        crytoKey.Status = KeyStatus.Archived;
-                        KeysHandling.SaveKey(CodeksConfigManager.GetCryptoKeyFileLocation(), crytoKey);
-                        CreateTrace(ServiceIds.AdminCryptoKeysImportKey, TraceAction.Insert, crytoKey.Name);
+                        cryptoKey.Status = KeyStatus.Archived;
+                        KeysHandling.SaveKey(CodeksConfigManager.GetCryptoKeyFileLocation(), cryptoKey);
+                        CreateTrace(ServiceIds.AdminCryptoKeysImportKey, TraceAction.Insert, cryptoKey.Name);
                     }
                     LoadAllKeys();
                     return true;
