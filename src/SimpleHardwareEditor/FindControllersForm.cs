@@ -52,21 +52,21 @@ namespace CodeksServiceManager.SimpleHardwareEditor
             Application.DoEvents();
             // Returns only when the search ends. Meanwhile the form repaints only through the
             // DoEvents in the progress callback.
-            List<FentevoHardwareDiscoveryController> jj = hm.JHM.FindControllers(HardwareRepository.CommunicationToDiscovery(CommLine), del, true);
+            List<FentevoHardwareDiscoveryController> discoveredControllers = hm.JHM.FindControllers(HardwareRepository.CommunicationToDiscovery(CommLine), del, true);
             Application.DoEvents();
             pnlSearchProgress.Visible = false;
             Application.UseWaitCursor = false;
             Cursor = Cursors.Default;
             pnlButtons.Enabled = true;
             lstDiscoveredControllers.Enabled = true;
-            foreach (FentevoHardwareDiscoveryController jjd in jj)
+            foreach (FentevoHardwareDiscoveryController discovered in discoveredControllers)
             {
-                ListViewItem lv = new ListViewItem(jjd.Model);
-                lv.SubItems.Add(jjd.Address.ToString());
-                lv.SubItems.Add(jjd.VersionString);
+                ListViewItem lv = new ListViewItem(discovered.Model);
+                lv.SubItems.Add(discovered.Address.ToString());
+                lv.SubItems.Add(discovered.VersionString);
                 // The add handlers read the controller back from Tag, so every item must carry
                 // one.
-                lv.Tag = jjd;
+                lv.Tag = discovered;
                 lstDiscoveredControllers.Items.Add(lv);
             }
             if (lstDiscoveredControllers.Items.Count > 0)

@@ -284,7 +284,6 @@ namespace CodeksServiceManager.SimpleHardwareEditor
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.OK)
             {
-                string passageName = string.Empty;
                 foreach (var ctrlr in frm.controllersToAdd)
                 {
                     ControllerType ctrlrType = HardwareRepository.GetControllerTypeFromModel(ctrlr.Model);
@@ -324,7 +323,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                             {
                                 try
                                 {
-                                    Controller customController = SimpleHardwareEditorRepository.AddControllerAndReader(ctrlr.Address, ctrlr.Model, setAddressModel, CommLine.Id, RootPlace.Id, name, designatedGroupId, defaultTimetableId);
+                                    SimpleHardwareEditorRepository.AddControllerAndReader(ctrlr.Address, ctrlr.Model, setAddressModel, CommLine.Id, RootPlace.Id, name, designatedGroupId, defaultTimetableId);
                                     trans.Commit();
                                 }
                                 catch (Exception exc)
@@ -754,7 +753,6 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                 }
                 if (treeHardware.SelectedNode.Tag.GetType() == typeof(Reader))
                 {
-                    Reader rdr = (Reader)treeHardware.SelectedNode.Tag;
                     ctrlr = (Controller)treeHardware.SelectedNode.Parent.Tag;
                 }
                 // Id -1 marks a controller created by Add controller that is not yet in the
@@ -1235,15 +1233,14 @@ namespace CodeksServiceManager.SimpleHardwareEditor
 
             if (treeHardware.SelectedNode.Tag.GetType() == typeof(Reader))
             {
-                var rdr = (Reader)treeHardware.SelectedNode.Tag;
                 ctrlr = (Controller)treeHardware.SelectedNode.Parent.Tag;
             }
             // Status polling is paused while the address-change operation is built and the new
             // address is saved.
             timerHardwareStatus.Stop();
 
-            var csCAop = new FentevoOperationChangeAddress(Convert.ToInt32(nudControlerAddress.Value));
-            var oGroup = new FentevoOperationGroup(csCAop, ctrlr.Id, 10000, HardwareManager.Instance.JHM);
+            var changeAddressOperation = new FentevoOperationChangeAddress(Convert.ToInt32(nudControlerAddress.Value));
+            var operationGroup = new FentevoOperationGroup(changeAddressOperation, ctrlr.Id, 10000, HardwareManager.Instance.JHM);
             // Saving stores the spinner's address as the controller's Address parameter and
             // reloads the tree.
             btnHwSave_Click(null, null);

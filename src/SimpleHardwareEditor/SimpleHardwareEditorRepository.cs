@@ -23,7 +23,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
             int placeId = PlacesRepository.AddPlace(newPlace, RootPlaceId, 0);
             // The place is read back by id so that the saved object, with its database id, is
             // linked to the reader.
-            Place newReaderPlace = (Place)FentevoObjectCollection<Place>.Get(placeId);
+            Place newReaderPlace = FentevoObjectCollection<Place>.Get(placeId);
 
             // The reader name is the same as the place name, so both show one passage name.
             Reader reader = HardwareRepository.AddReader(ControllerId, readerType, ReaderPlaceName, readerNumber, null);
@@ -133,13 +133,13 @@ namespace CodeksServiceManager.SimpleHardwareEditor
 
             // Every reader uses this one type. CI500S and CI502S controllers take the magnetic
             // type instead.
-            ReaderType readTypeMax = ReaderType.TIMEATTENDANCEBUTTON;
+            ReaderType readerType = ReaderType.TIMEATTENDANCEBUTTON;
             int maxReaders = FentevoDevices.GetByControllerType(type).maxReaders;
             switch (type)
             {
                 case ControllerType.CI502S:
                 case ControllerType.CI500S:
-                    readTypeMax = ReaderType.CI500MAGNETICFIRST;
+                    readerType = ReaderType.CI500MAGNETICFIRST;
                     break;
                 default:
                     break;
@@ -162,7 +162,7 @@ namespace CodeksServiceManager.SimpleHardwareEditor
                 }
 
                 //add reader and place for access
-                SimpleHardwareEditorRepository.AddReaderAndPlace(passageName, rootPlaceId, ctrlr.Id, readTypeMax, i, defaultAccessGroupId, defaultTimetableId);
+                SimpleHardwareEditorRepository.AddReaderAndPlace(passageName, rootPlaceId, ctrlr.Id, readerType, i, defaultAccessGroupId, defaultTimetableId);
             }
             return ctrlr.Id;
         }
